@@ -4,7 +4,7 @@ using Xunit;
 
 public class ReplyTests
 {
-    // Error fields and the login, shared through ApiBaseResponse.
+    // Error fields, login and the user profile.
 
     [Fact]
     public void ErrorReplyCarriesBaseFieldsAndNoOrders()
